@@ -57,7 +57,7 @@ namespace WyrmDice {
 			get {
 				int val = 1;
 				try {
-					string txt = "000" + _cbxNum.Text.ToString();
+					string txt = "000" + _cbxNum.Text;
 					if (txt.Length > 0)
 						val = Convert.ToInt32(txt.Substring(txt.Length - 2, 2));
 					else
@@ -74,7 +74,7 @@ namespace WyrmDice {
 		#endregion
 		#region Auxiliary Routines
 		private void UpdateTotal(bool clear) {
-			_lblEq.Text = _lblEq.Text.Substring(0, 2) + (clear ? "" : (((decimal)DieTotal + ((_cbxAdd.SelectedIndex == 0) ? _numAdd.Value : (0 - _numAdd.Value))).ToString()));
+			_lblEq.Text = _lblEq.Text.Substring(0, 2) + (clear ? "" : ((DieTotal + ((_cbxAdd.SelectedIndex == 0) ? _numAdd.Value : (0 - _numAdd.Value))).ToString()));
 		}
 
 		private void EnableButtons(bool enable) {
